@@ -25,7 +25,7 @@ public static class PrimeGeneratorStub {
 
     static void Answer(HttpListenerContext context) {
         var call = XDocument.Load(context.Request.InputStream).Descendants(Ns + "primegenerator").First();
-        var reply = new XElement(Soap + "Fault");
+        XElement reply;
         try {
             var primes = new List<long>();
             for (long n = Bound(call, "valstart"), end = Bound(call, "valend"); n <= end; n++) {
@@ -34,7 +34,7 @@ public static class PrimeGeneratorStub {
             reply = new XElement(Ns + "primegeneratorResponse", new XElement("return", string.Join(",", primes)));
         } catch (FormatException e) {
             context.Response.StatusCode = 500;
-            reply.Add(new XElement("faultcode", "soap:Client"), new XElement("faultstring", e.Message), new XElement("detail"));
+            reply = new XElement(Soap + "Fault", new XElement("faultcode", "soap:Client"), new XElement("faultstring", e.Message), new XElement("detail"));
         }
         context.Response.ContentType = "text/xml";
         new XElement(Soap + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", Soap),
